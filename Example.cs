@@ -1,0 +1,20 @@
+using UnityEngine;
+
+var manager = new GameObject().AddComponent<TotorialManager>();
+manager.Hand = new GameObject();
+manager.GoButtonHand = new GameObject();
+manager.HandTargetPosition = new GameObject();
+manager.HandTargetPosition.transform.position = new Vector3(4, 2, 0);
+manager.timeToReach = 1;
+manager.StartTotorial();
+Time.Frame(0.5f);
+Console.WriteLine($"hand: {manager.Hand.transform.position}");
+manager.NextStep();
+Time.Frame(0.4f);
+manager.NextStep();
+Time.Frame(0.4f);
+Console.WriteLine($"go button hand: {manager.GoButtonHand.transform.localScale}");
+manager.StopTotorial();
+var nextLaunch = new GameObject();
+nextLaunch.AddComponent<TotorialManager>();
+Console.WriteLine($"shown again: {(bool)nextLaunch.GetComponent<TotorialManager>()}");
